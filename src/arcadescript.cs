@@ -504,11 +504,8 @@ public class arcadescript : MonoBehaviour {
                 basketSayac = 0;
                 StageEightActive = false;
                 gamewin = true;
-                // Loads the menu scene in the same frame gamewin is set, so the win banner in
-                // OnGUI may not get its 5 second delay.
-                Application.LoadLevel("scane Game Mod");
             }
-            if (arcTime8 < 0 && basketSayac < arcBas8)
+            else if (arcTime8 < 0 && basketSayac < arcBas8)
             {
                 basketSayac = 0;
                 gameOver = true;
