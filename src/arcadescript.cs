@@ -44,7 +44,7 @@ public class arcadescript : MonoBehaviour {
     [System.NonSerialized]
     public static bool timeStarted;
     [System.NonSerialized]
-    public static int timer;
+    public static float timer;
 
     private float gameoverTimes = 5;
     private float gamewinTimes = 5;
@@ -113,9 +113,7 @@ public class arcadescript : MonoBehaviour {
         // left.
         PlayerPrefs.SetInt("coinSave", coin);
 		
-        // Casting to int truncates. Since timer + deltaTime is under timer + 1 for normal frame
-        // times, timer never increases.
-        if (timeStarted) timer = (int)(timer + Time.deltaTime);
+        if (timeStarted) timer = timer + Time.deltaTime;
 		
         // basket counts every basket in the run and is never reset between stages, so the best
         // score is the run total.
@@ -578,9 +576,8 @@ public class arcadescript : MonoBehaviour {
 		    gamePlay = false;
 			GUI.Label(new Rect(60,100,50,10),"GAME OVER",BigText);
 			cam.transform.position = new Vector3(20,5.822f,7.933f);
-			// OnGUI can run more than once per frame, so this countdown may run out faster than 5
-			// real seconds.
-			gameoverTimes -= Time.deltaTime;
+			// OnGUI can run more than once per frame, so the countdown runs only on the repaint pass.
+			if (Event.current.type == EventType.Repaint) gameoverTimes -= Time.deltaTime;
 			if (gameoverTimes <=0)Application.LoadLevel("scane Game Mod");
 		    // Clearing every stage stops Update from counting down or moving the hoop and block
 		    // while the game-over screen shows.
@@ -599,7 +596,7 @@ public class arcadescript : MonoBehaviour {
 		    GUI.Label(new Rect(100,100,50,10),"YOU WİN",BigText);
 		    cam.transform.position = new Vector3(20,5.822f,7.933f);
 		    gamePlay = false;
-			gamewinTimes -= Time.deltaTime;
+			if (Event.current.type == EventType.Repaint) gamewinTimes -= Time.deltaTime;
 			if (gamewinTimes <=0)Application.LoadLevel("scane Game Mod");
 	   }
 		

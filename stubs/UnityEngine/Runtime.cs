@@ -95,6 +95,18 @@ namespace UnityEngine
         public GUIStyleState normal = new GUIStyleState();
     }
 
+    public enum EventType
+    {
+        Repaint
+    }
+
+    /// <summary>The GUI event of the OnGUI call; the player makes one call a frame, the repaint pass.</summary>
+    public class Event
+    {
+        public static Event current = new Event();
+        public EventType type = EventType.Repaint;
+    }
+
     public static class GUI
     {
         public static Matrix4x4 matrix;
