@@ -43,9 +43,7 @@ public class DraggableBall : MonoBehaviour
     /// </summary>
     void OnMouseDown()
     {
-        bool ds = true;
-
-        if (colider_Chack == ds)
+        if (colider_Chack)
         {
             screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
             // Keeps the grab point under the cursor: the offset is measured at the ball's own
@@ -61,9 +59,7 @@ public class DraggableBall : MonoBehaviour
     }
     void OnMouseDrag()
     {
-        bool ds = true;
-
-        if (colider_Chack == ds)
+        if (colider_Chack)
         {
             // Resets rotation every drag frame, so spin from the physics impulse does not carry
             // over while the ball is held.
