@@ -26,13 +26,13 @@ public class loading : MonoBehaviour
 
     public virtual void Update()
     {
-        if (!(myloading <= 0f))
+        if (myloading > 0f)
         {
             myloading -= Time.deltaTime;
         }
         // Checked after the decrement, so the scene loads on the same frame the three-second
         // countdown reaches zero.
-        if (!(myloading > 0f))
+        if (myloading <= 0f)
         {
             Application.LoadLevel("scane Game Mod");
         }
@@ -42,9 +42,9 @@ public class loading : MonoBehaviour
     {
         // Layout is authored for 400x800; an 800x1600 screen gives scale 2, drawing the label at
         // 240,800.
-        float num = Screen.width / native_width;
-        float num2 = Screen.height / native_height;
-        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+        float rx = Screen.width / native_width;
+        float ry = Screen.height / native_height;
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(rx, ry, 1f));
         GUI.Label(new Rect(120f, 400f, 50f, 10f), "-- LOADING --", style);
     }
 }
